@@ -9,10 +9,9 @@ namespace Thi_B2_Client
         public List<XmlElement> Doc_Danh_sach_Nut(string Ten,XmlElement Nut_Cha,string Dieu_kien)
         {
             List<XmlElement> Lst = new List<XmlElement>();
-            // The "//" prefix searches the whole owner document, not only Nut_Cha's subtree;
-            // Dieu_kien is appended raw, so it must be a valid predicate such as "[@ID='5']" or
-            // empty.
-            XmlNodeList Lst_Candidate = Nut_Cha.SelectNodes("//" + Ten + Dieu_kien);
+            // The ".//" prefix searches Nut_Cha's subtree; Dieu_kien is appended raw, so it must be
+            // a valid predicate such as "[@ID='5']" or empty.
+            XmlNodeList Lst_Candidate = Nut_Cha.SelectNodes(".//" + Ten + Dieu_kien);
             foreach (XmlElement Candidate_Node in Lst_Candidate)
             { 
                     Lst.Add(Candidate_Node);
@@ -20,11 +19,19 @@ namespace Thi_B2_Client
             return Lst;
         }
         public void Ghi_moi_Nut(XmlElement Nut,XmlElement Nut_Cha)
-        {}
+        {
+            if (Nut.OwnerDocument != Nut_Cha.OwnerDocument) Nut = (XmlElement)Nut_Cha.OwnerDocument.ImportNode(Nut, true);
+            Nut_Cha.AppendChild(Nut);
+        }
         public void Cap_nhat_Nut(XmlElement Nut)
-        {}
+        {
+            XmlElement Nut_Cu = (XmlElement)Nut.OwnerDocument.SelectSingleNode("//" + Nut.Name + "[@ID='" + Nut.GetAttribute("ID") + "']");
+            if (Nut_Cu != null && Nut_Cu != Nut) Nut_Cu.ParentNode.ReplaceChild(Nut, Nut_Cu);
+        }
         public void Xoa_Nut(XmlElement Nut)
-        {}
+        {
+            Nut.ParentNode.RemoveChild(Nut);
+        }
         public XmlElement Doc_goc(string Duong_dan_Xml)
         {
             XmlElement Goc = null;
