@@ -65,7 +65,7 @@ namespace Thi_B2_Client
         }
         public void Tich_hop_hinh_nut(XmlElement Nut)
         {
-            string Dir_Images = "...\\Resources";
+            string Dir_Images = "..\\Resources";
             // The picture file is named by the node's ID, e.g. ID "12" gives "12.png".
             string Path_Images = Dir_Images + "\\" + Nut.GetAttribute("ID") + ".png";
             byte[] Bytes_Hinh = null;

@@ -15,7 +15,7 @@ namespace Thi_B2_Client.Tests
     {
         const string Dia_chi = "http://localhost:8734/Service1/";
         string Thu_muc_cu = Directory.GetCurrentDirectory();
-        string Thu_muc = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        string Thu_muc = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "Service1");
         ServiceHost Host = new ServiceHost(typeof(Stubs.Service1), new Uri(Dia_chi));
         Service1Client Client = new Service1Client(new BasicHttpBinding(), new EndpointAddress(Dia_chi));
 
@@ -33,7 +33,7 @@ namespace Thi_B2_Client.Tests
             Client.Close();
             Host.Close();
             Directory.SetCurrentDirectory(Thu_muc_cu);
-            Directory.Delete(Thu_muc, true);
+            Directory.Delete(Path.GetDirectoryName(Thu_muc), true);
         }
 
         static XElement Cau_Hoi(string Xml, string ID)
@@ -72,9 +72,9 @@ namespace Thi_B2_Client.Tests
         [Fact]
         public void A_question_picture_ends_up_in_the_loaded_exam()
         {
-            Directory.CreateDirectory(Path.Combine("...", "Resources"));
+            Directory.CreateDirectory(Path.Combine("..", "Resources"));
             byte[] Hinh = { 137, 80, 78, 71 };
-            File.WriteAllBytes(Path.Combine("...", "Resources", "2.png"), Hinh);
+            File.WriteAllBytes(Path.Combine("..", "Resources", "2.png"), Hinh);
             Client.Tao_De_Thi_Ngau_Nhien();
             Client.Tao_Hinh_Nut_De_Thi();
             Assert.Equal(Convert.ToBase64String(Hinh), (string)Cau_Hoi(Client.Load_De_Thi(), "2").Attribute("Hinh"));

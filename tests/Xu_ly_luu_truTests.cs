@@ -68,14 +68,15 @@ namespace Thi_B2_Client.Tests
         {
             string Thu_muc_cu = Directory.GetCurrentDirectory();
             string Thu_muc = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(Thu_muc, "...", "Resources"));
+            Directory.CreateDirectory(Path.Combine(Thu_muc, "Resources"));
+            Directory.CreateDirectory(Path.Combine(Thu_muc, "Service1"));
             byte[] Hinh = { 137, 80, 78, 71 };
-            File.WriteAllBytes(Path.Combine(Thu_muc, "...", "Resources", "1.png"), Hinh);
+            File.WriteAllBytes(Path.Combine(Thu_muc, "Resources", "1.png"), Hinh);
             XmlElement Goc = Ngan_Hang();
             ((XmlElement)Goc.LastChild).SetAttribute("Hinh", "cu");
             try
             {
-                Directory.SetCurrentDirectory(Thu_muc);
+                Directory.SetCurrentDirectory(Path.Combine(Thu_muc, "Service1"));
                 Luu_tru.Tich_hop(Luu_tru.Doc_Danh_sach_Nut("Cau_Hoi", Goc, ""));
             }
             finally
