@@ -61,6 +61,7 @@ namespace Thi_B2_Client
             catch (Exception Ex)
             {
                 Console.WriteLine(Ex);
+                throw;
             }
         }
         public void Tich_hop_hinh_nut(XmlElement Nut)
