@@ -54,9 +54,8 @@ namespace Thi_B2_Client
         {
             try
             {
-                XmlDocument Tai_lieu_Xml = Goc.OwnerDocument;
                 // Saves the whole owner document, so Goc may be any node in it.
-                Tai_lieu_Xml.Save(Duong_dan_Xml);
+                Goc.OwnerDocument.Save(Duong_dan_Xml);
             }
             catch (Exception Ex)
             {
@@ -74,8 +73,8 @@ namespace Thi_B2_Client
             // With no picture file the node is left unchanged and any existing "Hinh" attribute is
             // kept.
             if(Bytes_Hinh!=null)
-            {  string MaHoaHinh = Convert.ToBase64String(Bytes_Hinh);
-               Nut.SetAttribute("Hinh", MaHoaHinh);
+            {
+               Nut.SetAttribute("Hinh", Convert.ToBase64String(Bytes_Hinh));
             }
         }
         public void Tich_hop(List<XmlElement> Lst)
